@@ -31,10 +31,9 @@ public class SpriteController : MonoBehaviour {
 		
 		if (isMainCharacter){
 			// If both keys are held, right wins because its check runs second.
+			desiredState = animationStates.IDLE;
 			if(InputController.me.LeftPressed){
 				Debug.Log("left pressed");
-				// Nothing ever sets desiredState back to IDLE, so the sprite stays walking after
-				// release.
 				desiredState = animationStates.WALKLEFT;
 
 			}

@@ -73,4 +73,27 @@ public class ScriptTests {
 		powerUp.SendMessage("OnTriggerEnter", new Collider());
 		Assert.False(renderer.enabled);
 	}
+
+	[Fact]
+	public void SpriteFollowsHeldKeysAndIdlesOnRelease() {
+		GameObject player = new GameObject(), idle = new GameObject(), walkLeft = new GameObject(), walkRight = new GameObject();
+		walkLeft.SetActive(false);
+		walkRight.SetActive(false);
+		player.AddComponent<InputController>();
+		SpriteController sprites = player.AddComponent<SpriteController>();
+		sprites.isMainCharacter = true;
+		sprites.idleSprite = idle;
+		sprites.walkLeftSprite = walkLeft;
+		sprites.walkRightSprite = walkRight;
+		player.SendMessage("Awake");
+		Input.heldKeys.Add("a");
+		player.SendMessage("Update");
+		Assert.True(walkLeft.activeSelf && !idle.activeSelf);
+		Input.heldKeys.Add("d");
+		player.SendMessage("Update");
+		Assert.True(walkRight.activeSelf && !walkLeft.activeSelf);
+		Input.heldKeys.Clear();
+		player.SendMessage("Update");
+		Assert.True(idle.activeSelf && !walkRight.activeSelf);
+	}
 }
