@@ -27,8 +27,6 @@ public class button : MonoBehaviour {
 		}
 		else {
 			if (toMove.transform.position != startPos){
-					// Always starts from the full offset, so leaving mid-slide makes it jump out
-					// before returning.
 					toMove.transform.position = Vector3.Lerp(moveTo + startPos, startPos, (Time.time-startTime)/overTime);
 				}
 		}
@@ -41,6 +39,7 @@ public class button : MonoBehaviour {
 	}
 	void OnTriggerExit(Collider data){
 		isMoving = false;
-		startTime = Time.time;
+		// Dated so that the return starts where the slide out got to.
+		startTime = Time.time - overTime + Mathf.Min(Time.time - startTime, overTime);
 	}
 }

@@ -88,6 +88,10 @@ namespace UnityEngine {
 		public static float time;
 	}
 
+	public static class Mathf {
+		public static float Min(float a, float b) { return Math.Min(a, b); }
+	}
+
 	public static class Debug {
 		public static void Log(object message) {
 			Console.WriteLine(message);

@@ -46,12 +46,11 @@ public class ScriptTests {
 		plate.toMove = platform;
 		plate.moveTo = new Vector3(0, 4, 0);
 		plate.gameObject.SendMessage("Start");
-		Time.time = 10;
-		plate.gameObject.SendMessage("OnTriggerEnter", new Collider());
-		float[] heights = { 1, 2, 3, 4, 5, 5, 5, 4, 3, 2, 1, 1 };
+		float[] heights = { 1, 2, 3, 4, 5, 5, 5, 4, 3, 2, 1, 1, 2, 3, 2, 1 };
 		for (int frame = 0; frame < heights.Length; frame++) {
 			Time.time = 10 + frame * 0.5f;
-			if (frame == 6) plate.gameObject.SendMessage("OnTriggerExit", new Collider());
+			if (frame == 0 || frame == 11) plate.gameObject.SendMessage("OnTriggerEnter", new Collider());
+			if (frame == 6 || frame == 13) plate.gameObject.SendMessage("OnTriggerExit", new Collider());
 			plate.gameObject.SendMessage("Update");
 			Assert.Equal(new Vector3(1, heights[frame], 1), platform.transform.position);
 		}
