@@ -9,6 +9,6 @@ public class CubeMover : MonoBehaviour {
 
 	void Update () {
 		// Adds one unit along x every frame, so speed depends on frame rate.
-		transform.position += (movement);
+		transform.position += movement;
 	}
 }
